@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MMusic : MonoBehaviour
+{
+	public static float volume;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MSound : MonoBehaviour
+{
+	public static float volume;
+}

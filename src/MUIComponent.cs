@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MUIComponent : MonoBehaviour
+{
+	public virtual void OnResize()
+	{
+	}
+}
