@@ -9,7 +9,7 @@ public class LocalAnim : MonoBehaviour
 
     void Awake ()
     {
-        localPos = transform.position;
+        localPos = transform.localPosition;
         wasPlaying = false;
     }
 	
