@@ -40,8 +40,7 @@ public class MApplication
 		Localization.setDictionary("xml/localisation");
 		Localization.setLanguage("language");
 		
-		// -1 keeps the screen from sleeping while the game runs.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	public bool isDesktop()

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members the scripts call. It draws and plays nothing.
+// Stand-in for the Unity engine: only the members the scripts call.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +15,7 @@ public record struct Rect(float x, float y, float width, float height)
 public record struct Bounds(Vector3 size);
 public static class Mathf { public static float Max(float a, float b) { return Math.Max(a, b); } }
 public static class Screen { public static int width, height, sleepTimeout; public static float dpi; }
+public static class SleepTimeout { public const int NeverSleep = -1; }
 public enum RuntimePlatform { WindowsEditor, OSXWebPlayer, WindowsWebPlayer, WindowsPlayer, OSXPlayer, Android }
 public static class Application { public static RuntimePlatform platform; }
 public class Object
